@@ -24,6 +24,14 @@ namespace ralvarex.tests
         }
 
         [Fact]
+        public void ReadU64_ReadsAll64Bits()
+        {
+            var bytes = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 };
+            Assert.Equal(0x0807060504030201ul, Reader(bytes).ReadU64());
+            Assert.Equal(0x0102030405060708ul, Reader(bytes).ReadU64(true));
+        }
+
+        [Fact]
         public void SignedReads_KeepTheBitPattern()
         {
             Assert.Equal(-1, Reader(0xFF, 0xFF).ReadS16());

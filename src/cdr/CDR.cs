@@ -59,18 +59,18 @@ namespace ralvarex.cdr
                 return (UInt32)((buf[0] << 0) | (buf[1] << 8) | (buf[2] << 16) | (buf[3] << 24));
         }
 
-        public static UInt32 ReadU64(this BinaryReader input, bool bigEndian = false)
+        public static UInt64 ReadU64(this BinaryReader input, bool bigEndian = false)
         {
             byte[] buf = new byte[8];
             input.Read(buf, 0, 8);
             if (bigEndian)
-                return (UInt32)(
+                return (UInt64)(
                     ((uint)buf[7] << 0) | ((uint)buf[6] << 8) | ((uint)buf[5] << 16) | ((uint)buf[4] << 24) |
-                    ((uint)buf[3] << 0) | ((uint)buf[2] << 8) | ((uint)buf[1] << 16) | ((uint)buf[0] << 24));
+                    ((ulong)buf[3] << 32) | ((ulong)buf[2] << 40) | ((ulong)buf[1] << 48) | ((ulong)buf[0] << 56));
             else
-                return (UInt32)(
+                return (UInt64)(
                     ((uint)buf[0] << 0) | ((uint)buf[1] << 8) | ((uint)buf[2] << 16) | ((uint)buf[3] << 24) |
-                    ((uint)buf[4] << 0) | ((uint)buf[5] << 8) | ((uint)buf[6] << 16) | ((uint)buf[7] << 24));
+                    ((ulong)buf[4] << 32) | ((ulong)buf[5] << 40) | ((ulong)buf[6] << 48) | ((ulong)buf[7] << 56));
         }
 
         /// <summary>
