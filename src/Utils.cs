@@ -19,9 +19,12 @@ namespace ralvarex
 		public static string GetNewFileName(string baseName)
 		{
 			var binAry = Directory.GetFiles(Utils.GetTempPath(),"*.*", SearchOption.TopDirectoryOnly);
-			// The number is one more than the count of files already present, e.g. three files
-			// give baseName4.bin; names repeat after files are removed.
+			// The number starts at one more than the count of files already present, e.g. three
+			// files give baseName4.bin, and goes up past any name that is already taken.
 			var id = binAry.Length + 1;
+			while (File.Exists(Utils.GetTempPath() + baseName + id + ".bin")) {
+				id++;
+			}
 			return Utils.GetTempPath()+ baseName + id + ".bin";
 		}
 		
