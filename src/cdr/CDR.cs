@@ -12,9 +12,7 @@ namespace ralvarex.cdr
         /// </summary>
         public static bool IsEnd(this BinaryReader input)
         {
-            return input.BaseStream.Position >= input.BaseStream.Length
-                ? true
-                : false;
+            return input.BaseStream.Position >= input.BaseStream.Length;
         }
 
         public static long Seek(this BinaryReader input, long offset, SeekOrigin origin)
@@ -33,7 +31,7 @@ namespace ralvarex.cdr
         /// </summary>
         public static byte ReadU8(this BinaryReader input, bool bigEndian = false)
         {
-            return (input.ReadByte());
+            return input.ReadByte();
         }
 
         public static UInt16 ReadU16(this BinaryReader input, bool bigEndian = false)
@@ -64,13 +62,13 @@ namespace ralvarex.cdr
             byte[] buf = new byte[8];
             input.Read(buf, 0, 8);
             if (bigEndian)
-                return (UInt64)(
+                return
                     ((uint)buf[7] << 0) | ((uint)buf[6] << 8) | ((uint)buf[5] << 16) | ((uint)buf[4] << 24) |
-                    ((ulong)buf[3] << 32) | ((ulong)buf[2] << 40) | ((ulong)buf[1] << 48) | ((ulong)buf[0] << 56));
+                    ((ulong)buf[3] << 32) | ((ulong)buf[2] << 40) | ((ulong)buf[1] << 48) | ((ulong)buf[0] << 56);
             else
-                return (UInt64)(
+                return
                     ((uint)buf[0] << 0) | ((uint)buf[1] << 8) | ((uint)buf[2] << 16) | ((uint)buf[3] << 24) |
-                    ((ulong)buf[4] << 32) | ((ulong)buf[5] << 40) | ((ulong)buf[6] << 48) | ((ulong)buf[7] << 56));
+                    ((ulong)buf[4] << 32) | ((ulong)buf[5] << 40) | ((ulong)buf[6] << 48) | ((ulong)buf[7] << 56);
         }
 
         /// <summary>
@@ -89,7 +87,7 @@ namespace ralvarex.cdr
 
         public static ulong getRemainingLength(this BinaryReader input)
         {
-            return ((ulong)(input.BaseStream.Length - input.BaseStream.Position));
+            return (ulong)(input.BaseStream.Length - input.BaseStream.Position);
         }
     }
 
