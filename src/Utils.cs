@@ -18,14 +18,15 @@ namespace ralvarex
 		
 		public static string GetNewFileName(string baseName)
 		{
-			var binAry = Directory.GetFiles(Utils.GetTempPath(),"*.*", SearchOption.TopDirectoryOnly);
+			var tempDir = Utils.GetTempPath();
+			var binAry = Directory.GetFiles(tempDir,"*.*", SearchOption.TopDirectoryOnly);
 			// The number starts at one more than the count of files already present, e.g. three
 			// files give baseName4.bin, and goes up past any name that is already taken.
 			var id = binAry.Length + 1;
-			while (File.Exists(Utils.GetTempPath() + baseName + id + ".bin")) {
+			while (File.Exists(tempDir + baseName + id + ".bin")) {
 				id++;
 			}
-			return Utils.GetTempPath()+ baseName + id + ".bin";
+			return tempDir + baseName + id + ".bin";
 		}
 		
 		public static void CleanDirectory(string dir)
